@@ -1,0 +1,2 @@
+/// <summary>A scene the ad server returns.</summary>
+public class CAScene { }

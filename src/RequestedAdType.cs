@@ -1,0 +1,2 @@
+/// <summary>The ad types a scene loads.</summary>
+public enum RequestedAdType { InterstitialAd, RewardedVideoAd }

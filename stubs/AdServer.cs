@@ -1,0 +1,18 @@
+// Stand-in for the ad server: scenes by ID; each fetch waits for Respond().
+using System;
+using System.Collections.Generic;
+
+public static class AdServer
+{
+    public static Dictionary<int, CAScene> Scenes = new();
+    private static Action held;
+
+    public static void Fetch(int sceneID, Action<CAScene> answer) => held += () => answer(Scenes.GetValueOrDefault(sceneID));
+
+    public static void Respond()
+    {
+        Action answers = held;
+        held = null;
+        answers?.Invoke();
+    }
+}
