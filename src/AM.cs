@@ -33,23 +33,23 @@ public class AM
                     {
                         scene.LoadAdNetowrkForScene(sceneIndex, sceneID, requestedAdType);
 
-                        scene.OnInterstitialFetchCompletedWithNewScene += (RequestedAdType adtype, int index, CAScene NewScene) =>
+                        scene.OnInterstitialFetchCompletedWithNewScene = (RequestedAdType adtype, int index, CAScene NewScene) =>
                         {
                             Debug.Log("AMNetworkResponseInterface OnFetchCompletedWithNewScene");
                             ConsoliAds.Instance.UpdateSceneFinishedForAM(adtype, index, NewScene);
                         };
-                        scene.OnInterstitialFetchFailed += ConsoliAds.Instance.UpdateSceneFaildForAM;
+                        scene.OnInterstitialFetchFailed = ConsoliAds.Instance.UpdateSceneFaildForAM;
                     }
                     else
                     {
                         scene.LoadAdNetowrkForScene(sceneIndex, sceneID, requestedAdType);
 
-                        scene.OnRewardedFetchCompletedWithNewScene += (RequestedAdType adtype, int index, CAScene NewScene) =>
+                        scene.OnRewardedFetchCompletedWithNewScene = (RequestedAdType adtype, int index, CAScene NewScene) =>
                         {
                             Debug.Log("AMNetworkResponseInterface OnFetchCompletedWithNewScene");
                             ConsoliAds.Instance.UpdateSceneFinishedForAM(adtype, index, NewScene);
                         };
-                        scene.OnRewardedFetchFailed += ConsoliAds.Instance.UpdateSceneFaildForAM;
+                        scene.OnRewardedFetchFailed = ConsoliAds.Instance.UpdateSceneFaildForAM;
                     }
                     break;
                 }

@@ -1,12 +1,10 @@
-using System;
-
 /// <summary>Loads a scene's ad networks; one request state per ad type.</summary>
 public class AMScene
 {
     private RequestState[] states = new RequestState[2];
 
-    public event Action<RequestedAdType, int, CAScene> OnInterstitialFetchCompletedWithNewScene, OnRewardedFetchCompletedWithNewScene;
-    public event Action<RequestedAdType, int> OnInterstitialFetchFailed, OnRewardedFetchFailed;
+    public Action<RequestedAdType, int, CAScene> OnInterstitialFetchCompletedWithNewScene, OnRewardedFetchCompletedWithNewScene;
+    public Action<RequestedAdType, int> OnInterstitialFetchFailed, OnRewardedFetchFailed;
 
     public RequestState GetSceneState(RequestedAdType requestedAdType) => states[(int)requestedAdType];
 

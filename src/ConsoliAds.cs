@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>The SDK's main class: keeps each scene index's current scene.</summary>

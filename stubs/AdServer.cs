@@ -1,7 +1,4 @@
 // Stand-in for the ad server: scenes by ID; each fetch waits for Respond().
-using System;
-using System.Collections.Generic;
-
 public static class AdServer
 {
     public static Dictionary<int, CAScene> Scenes = new();

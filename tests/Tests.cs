@@ -22,5 +22,6 @@ Check("failure", log.ToString().Contains("RewardedVideoAd at index 2"));
 am.LoadAdNetworkForScene(2, 2, RewardedVideoAd);
 AdServer.Respond();
 Check("reload", current.GetValueOrDefault(2) == other);
+Check("one report per answer", log.ToString().Count(c => c == '\n') == 4);
 stdout.WriteLine($"{passed} passed, {failed} failed");
 return failed;
